@@ -1,0 +1,134 @@
+using UnityEngine;
+using System.Collections;
+
+public class Wheels : MonoBehaviour
+{
+    public Material pipeOrigMat,pipeTranMat;
+	bool isFanOn;
+	bool isFanOn2;
+   
+    void Start()
+    {
+        isFanOn = false;
+    }
+    void Update()
+    {
+		
+    }
+    /// <summary>
+    /// The fan impulses are applied on every physics step the wheel stays inside the fan trigger.
+    /// OnTriggerExit clears the flags.
+    /// </summary>
+    void FixedUpdate()
+    {
+        if (isFanOn)
+        {
+            float horizontal = 0;
+            // The upward impulse of 1 gains a small forward push of 0.1 only while accelerating.
+            if (transform.parent.GetComponent<Motorcycle_Controller>().accelerate)
+            {
+                horizontal = 0.1f;
+            }
+            else
+            {
+                horizontal = 0f;
+            }
+            transform.parent.GetComponent<Motorcycle_Controller>().body.AddForce(new Vector3(horizontal, 1, 0), ForceMode.Impulse);
+        }
+		 if (isFanOn2)
+        {
+            float horizontal =0;
+            if (transform.parent.GetComponent<Motorcycle_Controller>().accelerate)
+            {
+                horizontal = 0.1f;
+            }
+            else
+            {
+                horizontal = 0f;
+            }
+            // A fan2 area pushes the body 10 units toward negative x on every physics step,
+            // whether or not the bike is accelerating.
+            transform.parent.GetComponent<Motorcycle_Controller>().body.AddForce(new Vector3(-10, 0, 0), ForceMode.Impulse);
+        }
+    }
+    void OnCollisionEnter(Collision obj)
+	{
+				if (obj.gameObject.tag == "Ground" ) {
+						// Ground pieces without a Rigidbody are ignored. Only pieces with one get
+						// released and destroyed.
+						if (obj.gameObject.GetComponent<Rigidbody> () == null)
+								return;
+						StartCoroutine (unfreezeRigidbody (obj));
+				}
+		if (obj.gameObject.tag == "landmine") {
+		}
+	}
+	void OnTriggerEnter(Collider obj)
+	{
+		if (obj.gameObject.tag == "pipe") {
+			// Either wheel entering a pipe makes it see-through. Only the rear wheel's exit
+			// restores it, so the pipe stays see-through until both wheels have passed.
+			obj.gameObject.GetComponent<Renderer>().material = pipeTranMat;
+		}
+		if(obj.gameObject.tag=="fan"){
+			isFanOn = true;
+			print("sadncjka");
+		}
+		if(obj.gameObject.tag=="fan2"){
+			isFanOn2 = true;
+			print("sadncjka");
+		}
+		
+		// Each tag sets its own slot in isStar, so collecting the same star slot again does not
+		// add a new flag. The star object is destroyed at the end of this block, so it cannot
+		// trigger twice.
+		if(obj.gameObject.tag=="star1" || obj.gameObject.tag=="star2" || obj.gameObject.tag=="star3")
+		{
+			GameObject.Find("AudioSources").transform.GetChild(0).GetComponent<AudioSource>().Play();
+			GameObject go = GameObject.Find("CoinSmoke");
+			go.transform.position = obj.transform.position;
+			go.GetComponent<ParticleSystem>().Play();
+			if(obj.gameObject.tag=="star1")
+			{
+				GamePlayDesign.isStar[0] = true;
+				print(GamePlayDesign.isStar[0]);
+			}
+			if(obj.gameObject.tag=="star2")
+			{
+				GamePlayDesign.isStar[1] = true;
+				print(GamePlayDesign.isStar[1]);
+			}
+			if(obj.gameObject.tag=="star3")
+			{
+				GamePlayDesign.isStar[2] = true;
+				print(GamePlayDesign.isStar[2]);
+			}
+			Destroy(obj.gameObject);
+			BodyTrigger.Star++;
+		}
+	}
+	void OnTriggerExit(Collider obj)
+	{
+		if (obj.gameObject.tag == "pipe" && gameObject.name == "rear wheel") {
+			obj.gameObject.GetComponent<Renderer>().material = pipeOrigMat;
+		}
+		if(obj.gameObject.tag=="fan"){
+			isFanOn = false;
+		}
+		if(obj.gameObject.tag=="fan2"){
+			isFanOn2 = false;
+		}
+	}
+	/// <summary>
+	/// The piece is freed to fall 0.35 s after contact and destroyed 2 s after that. The Collision
+	/// must still refer to a live object when the wait ends.
+	/// </summary>
+	IEnumerator unfreezeRigidbody(Collision obj)
+	{
+		yield return new WaitForSeconds (0.35f);
+		obj.gameObject.GetComponent<Rigidbody>().drag = 0;
+		obj.gameObject.GetComponent<Rigidbody>().angularDrag = 0;
+		obj.gameObject.GetComponent<Rigidbody>().constraints = RigidbodyConstraints.None;
+        Destroy(obj.gameObject, 2);
+	}
+}
