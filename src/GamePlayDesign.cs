@@ -365,6 +365,11 @@ public class GamePlayDesign : MonoBehaviour
 		{
 			PlayerPrefs.SetInt("star" + (MainMenu.CurrentLevel -1),BodyTrigger.Star);
 		}
+		// Unlocks the next level's button in the menu, up to the last of the 30 (index 29).
+		if(MainMenu.CurrentLevel > PlayerPrefs.GetInt("levels"))
+		{
+			PlayerPrefs.SetInt("levels", Mathf.Min(MainMenu.CurrentLevel, 29));
+		}
 		Invoke("Complete",2f);
 	}
 	void Fail()

@@ -95,6 +95,7 @@ public class MainMenu : MonoBehaviour
         // key, counts as false and selects the Gravity mode.
         Handle.interactable = PlayerPrefs.GetString("control") == "true";
         Gravity.interactable = PlayerPrefs.GetString("control") == "true" ? false : true;
+        isControl = Handle.interactable;
 		if (!Handle.interactable) {
 			ControlImage [0].SetActive (true);
 			ControlImage [1].SetActive (false);
@@ -490,7 +491,7 @@ public class MainMenu : MonoBehaviour
         }
         else if (ButtonName == "quit")
         {
-            NewGamePanel.SetActive(false);
+            NewGamePanel.SetActive(true);
             QuitPanel.SetActive(false);
         }
         else if (ButtonName == "quitYes")

@@ -30,6 +30,7 @@ namespace UnityEngine
 	{
 		// Tests min first, then max, as Unity does.
 		public static int Clamp (int value, int min, int max) { return value < min ? min : value > max ? max : value; }
+		public static int Min (int a, int b) { return Math.Min (a, b); }
 		public static int FloorToInt (float f) { return (int)Math.Floor (f); }
 	}
 
