@@ -54,10 +54,11 @@ namespace UnityEngine
 				foreach (MonoBehaviour b in Scripts ())
 					if (Alive (b) && b.started)
 						Send (b, "FixedUpdate");
-				foreach (GameObject go in Live ())
-					foreach (Rigidbody body in go.components.FindAll (c => c is Rigidbody))
-						if (body.constraints == RigidbodyConstraints.None)
-							go.transform.position += body.velocity * Time.deltaTime;
+				foreach (GameObject go in Live ()) {
+					Rigidbody body = go.GetComponent<Rigidbody> ();
+					if (body != null && body.constraints == RigidbodyConstraints.None)
+						go.transform.position += body.velocity * Time.deltaTime;
+				}
 			}
 			foreach (MonoBehaviour b in Scripts ())
 				if (Alive (b) && b.started)

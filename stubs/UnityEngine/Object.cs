@@ -95,7 +95,7 @@ namespace UnityEngine
 	{
 		Transform parentTransform;
 		readonly List<Transform> children = new List<Transform> ();
-		public Vector3 localPosition;
+		Vector3 localPosition;
 		public Vector3 eulerAngles;
 
 		public Vector3 position
@@ -120,7 +120,6 @@ namespace UnityEngine
 				position = world;
 			}
 		}
-		public int childCount { get { return children.Count; } }
 		public Transform GetChild (int index) { return children[index]; }
 		public IEnumerator GetEnumerator () { return new List<Transform> (children).GetEnumerator (); }
 	}

@@ -44,5 +44,7 @@ static class Game
 	public static GameObject Find (string name) { return Host.Named (name); }
 	public static bool Shown (string name) { return Find (name).activeInHierarchy; }
 	public static string Text (string name) { return Find (name).GetComponent<Text> ().text; }
+	public static bool Interactable (string name) { return Find (name).GetComponent<Button> ().interactable; }
+	public static void Touch (string name, string other) { Host.Touch (Find (name), Find (other)); }
 	public static Rigidbody Body { get { return Find ("BikeBody").GetComponent<Rigidbody> (); } }
 }

@@ -59,7 +59,7 @@ public class LevelTests
 		Assert.True (Game.Shown ("HUD") && !Game.Shown ("TimerText"));
 		Host.Frames (60 + 65 * 60);
 		Assert.Equal ("01:05", Game.Text ("GameTimerText"));
-		Host.Touch (Game.Find ("BikeBody"), Game.Find ("Finish"));
+		Game.Touch ("BikeBody", "Finish");
 		Host.Frames (120);
 		Assert.Equal ("01:05", Game.Text ("GameTimerText"));
 		Assert.Equal (65, GamePlayDesign.timeS);
@@ -129,7 +129,7 @@ public class LevelTests
 	{
 		GamePlayDesign game = Game.Level (1);
 		GameObject mine = Game.Find ("Mine");
-		Host.Touch (Game.Find ("rear wheel"), Game.Find ("landmine"));
+		Game.Touch ("rear wheel", "landmine");
 		Assert.True (Motorcycle_Controller.crash);
 		Assert.True (Game.Shown ("Blast"));
 		Assert.True (Game.Find ("BlastSound").GetComponent<AudioSource> ().isPlaying);
@@ -190,14 +190,14 @@ public class LevelTests
 	public void ContinueStartsAgainClearingStarsOrAtTheCheckpoint ()
 	{
 		Game.Level (1, ("lives", 1));
-		Host.Touch (Game.Find ("rear wheel"), Game.Find ("star1"));
+		Game.Touch ("rear wheel", "star1");
 		GamePlayDesign.Instance.GameButtonDesign ("continue");
 		Host.Frames (2);
 		Assert.Equal (2, MainMenu.Currentlives);
 		Assert.Equal (0, BodyTrigger.Star);
 		Assert.True (Game.Shown ("star1"));
-		Host.Touch (Game.Find ("BikeBody"), Game.Find ("CheckPoint"));
-		Host.Touch (Game.Find ("rear wheel"), Game.Find ("star1"));
+		Game.Touch ("BikeBody", "CheckPoint");
+		Game.Touch ("rear wheel", "star1");
 		GamePlayDesign.Instance.GameButtonDesign ("continue");
 		Host.Frames (2);
 		Assert.Equal (1, MainMenu.Currentlives);
@@ -229,8 +229,8 @@ public class LevelTests
 	public void RestartRefillsLivesAndClearsTheRun ()
 	{
 		Game.Level (1);
-		Host.Touch (Game.Find ("BikeBody"), Game.Find ("CheckPoint"));
-		Host.Touch (Game.Find ("rear wheel"), Game.Find ("star1"));
+		Game.Touch ("BikeBody", "CheckPoint");
+		Game.Touch ("rear wheel", "star1");
 		MainMenu.Currentlives = 0;
 		GamePlayDesign.Instance.GameButtonDesign ("restart");
 		Host.Frames (2);
@@ -254,8 +254,8 @@ public class LevelTests
 	public void FinishSavesTheBestAndUnlocksTheNextLevel ()
 	{
 		Game.Level (1, ("star0", 2));
-		Host.Touch (Game.Find ("rear wheel"), Game.Find ("star1"));
-		Host.Touch (Game.Find ("BikeBody"), Game.Find ("Finish"));
+		Game.Touch ("rear wheel", "star1");
+		Game.Touch ("BikeBody", "Finish");
 		Assert.Equal (2, PlayerPrefs.GetInt ("star0"));
 		Assert.Equal (1, PlayerPrefs.GetInt ("levels"));
 		Host.Frames (119);
@@ -265,13 +265,13 @@ public class LevelTests
 		GamePlayDesign.Instance.GameButtonDesign ("next");
 		Host.Frames (2);
 		Assert.True (Game.Shown ("LevelSelctionPanel") && !Game.Shown ("NewGamePanel"));
-		Assert.True (Game.Find ("LevelButton2").GetComponent<UnityEngine.UI.Button> ().interactable);
+		Assert.True (Game.Interactable ("LevelButton2"));
 
 		MainMenu.Instance.LevelSelection (30);
 		Host.Frames (2);
 		foreach (string star in new[] { "star1", "star2", "star3" })
-			Host.Touch (Game.Find ("rear wheel"), Game.Find (star));
-		Host.Touch (Game.Find ("BikeBody"), Game.Find ("Finish"));
+			Game.Touch ("rear wheel", star);
+		Game.Touch ("BikeBody", "Finish");
 		Assert.Equal (3, PlayerPrefs.GetInt ("star29"));
 		Assert.Equal (29, PlayerPrefs.GetInt ("levels"));
 	}

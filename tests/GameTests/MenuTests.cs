@@ -22,13 +22,13 @@ public class MenuTests
 		Assert.True (Game.Find ("BikePreview2").activeSelf);
 		Assert.Equal ("MusicOff", Game.Find ("musicButton").GetComponent<Image> ().sprite.name);
 		Assert.True (AudioListener.pause);
-		Assert.True (Game.Find ("Handle").GetComponent<Button> ().interactable);
-		Assert.False (Game.Find ("Gravity").GetComponent<Button> ().interactable);
+		Assert.True (Game.Interactable ("Handle"));
+		Assert.False (Game.Interactable ("Gravity"));
 		Assert.True (MainMenu.isAcceleormeter);
 		Assert.Equal (new[] { "StarOn", "StarOn", "StarOff" }, new[] { StarSprite (1, 0).name, StarSprite (1, 1).name, StarSprite (1, 2).name });
 		Assert.Equal ("StarOn", StarSprite (16, 2).name);
-		Assert.True (Game.Find ("LevelButton17").GetComponent<Button> ().interactable);
-		Assert.False (Game.Find ("LevelButton18").GetComponent<Button> ().interactable);
+		Assert.True (Game.Interactable ("LevelButton17"));
+		Assert.False (Game.Interactable ("LevelButton18"));
 		Assert.False (Game.Find ("LevelButton18").transform.GetChild (0).gameObject.activeSelf);
 		Assert.True (Game.Find ("LevelButton17").transform.GetChild (0).gameObject.activeSelf);
 	}
@@ -90,7 +90,7 @@ public class MenuTests
 		menu.MainMenuButtons ("prevB");
 		Assert.True (Game.Shown ("Bike2") && Game.Shown ("BikePreview2"));
 		Assert.Equal ("10000", Game.Text ("Price"));
-		Assert.False (Game.Find ("SelectButton").GetComponent<Button> ().interactable);
+		Assert.False (Game.Interactable ("SelectButton"));
 		menu.MainMenuButtons ("purchase");
 		Assert.True (Game.Shown ("NotEnoughCoins"));
 		Host.Frames (61);
@@ -103,7 +103,7 @@ public class MenuTests
 		Assert.Equal (1000, PlayerPrefs.GetInt ("coins"));
 		Assert.Equal ("1000", Game.Text ("coinsText"));
 		Assert.Equal (1, PlayerPrefs.GetInt ("bike1"));
-		Assert.True (Game.Find ("SelectButton").GetComponent<Button> ().interactable);
+		Assert.True (Game.Interactable ("SelectButton"));
 		menu.MainMenuButtons ("select");
 		Assert.Equal (1, PlayerPrefs.GetInt ("bikes"));
 		Assert.Equal (1, MainMenu.CurrentBike);
@@ -129,7 +129,7 @@ public class MenuTests
 		// The first press after a load switches away from the saved handle setting.
 		MainMenu.Instance.MainMenuButtons ("control");
 		Assert.Equal ("false", PlayerPrefs.GetString ("control"));
-		Assert.True (Game.Find ("Gravity").GetComponent<Button> ().interactable);
+		Assert.True (Game.Interactable ("Gravity"));
 		Assert.False (MainMenu.isAcceleormeter);
 	}
 
