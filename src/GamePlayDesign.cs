@@ -344,6 +344,8 @@ public class GamePlayDesign : MonoBehaviour
 	public void LevelResume()
 	{
 		LevelPausePanel.SetActive(false);
+		// The HUD that LevelPause hid comes back once the countdown has shown it.
+		HUD.SetActive(StartTimer <= 0.5f);
 		Time.timeScale =1;	
 		
 	}

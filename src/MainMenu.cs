@@ -89,6 +89,7 @@ public class MainMenu : MonoBehaviour
         // The saved "bikes" index must be within Bikes and within the children of
         // StoreUpgradePanel's first child, or these lookups throw.
         Bikes[PlayerPrefs.GetInt("bikes")].SetActive(true);
+        CurrentBike = bikeIndex = PlayerPrefs.GetInt("bikes");
         StoreUpgradePanel.transform.GetChild(0).GetChild(PlayerPrefs.GetInt("bikes")).gameObject.SetActive(true);
 
         // The "control" key holds the text "true" or "false". Any other value, including a missing
@@ -197,7 +198,7 @@ public class MainMenu : MonoBehaviour
     void Update()
     {
         
-        LivesText.text = ReusableLives + "";
+        LivesText.text = PlayerPrefs.GetInt("lives", 0) + " Lives";
         // Lives are re-read from PlayerPrefs every frame, so grants written elsewhere show up
         // without an explicit refresh.
         ReusableLives = PlayerPrefs.GetInt("lives", 0);
@@ -552,7 +553,7 @@ public class MainMenu : MonoBehaviour
 		CurrentLevel = levelNum;   
         Application.LoadLevelAsync(Application.loadedLevel + 1);
         LoadingPanel.SetActive(true);
-        Currentlives = bikeIndex == 0 ? 2 : bikeIndex == 1 ? 4 : 8;
+        Currentlives = CurrentBike == 0 ? 2 : CurrentBike == 1 ? 4 : 8;
         Currentlives  += ReusableLives;
     }
     /// <summary>
@@ -606,11 +607,12 @@ public class MainMenu : MonoBehaviour
     {
         while (true)
         {
-            int num = Random.Range(0, temp.Length - 1);
+            int num = Random.Range(0, temp.Length);
             hintsText.text = temp[num];
             yield return new WaitForSeconds(3);
             num = Random.Range(0, temp.Length);
             hintsText.text = temp[num];
+            yield return new WaitForSeconds(3);
         }
     }
 	 

@@ -58,7 +58,7 @@ public class Wheels : MonoBehaviour
 						// released and destroyed.
 						if (obj.gameObject.GetComponent<Rigidbody> () == null)
 								return;
-						StartCoroutine (unfreezeRigidbody (obj));
+						StartCoroutine (unfreezeRigidbody (obj.gameObject));
 				}
 		if (obj.gameObject.tag == "landmine") {
 		}
@@ -79,10 +79,9 @@ public class Wheels : MonoBehaviour
 			print("sadncjka");
 		}
 		
-		// Each tag sets its own slot in isStar, so collecting the same star slot again does not
-		// add a new flag. The star object is destroyed at the end of this block, so it cannot
-		// trigger twice.
-		if(obj.gameObject.tag=="star1" || obj.gameObject.tag=="star2" || obj.gameObject.tag=="star3")
+		// Each tag sets its own slot in isStar. A star whose slot is already set is not counted
+		// again: Destroy waits for the end of the frame, so both wheels can enter it in one step.
+		if(obj.gameObject.tag=="star1" && !GamePlayDesign.isStar[0] || obj.gameObject.tag=="star2" && !GamePlayDesign.isStar[1] || obj.gameObject.tag=="star3" && !GamePlayDesign.isStar[2])
 		{
 			GameObject.Find("AudioSources").transform.GetChild(0).GetComponent<AudioSource>().Play();
 			GameObject go = GameObject.Find("CoinSmoke");
@@ -120,15 +119,17 @@ public class Wheels : MonoBehaviour
 		}
 	}
 	/// <summary>
-	/// The piece is freed to fall 0.35 s after contact and destroyed 2 s after that. The Collision
-	/// must still refer to a live object when the wait ends.
+	/// The piece is freed to fall 0.35 s after contact and destroyed 2 s after that. It is held
+	/// itself, not by the Collision, and a piece already destroyed by an earlier contact is left.
 	/// </summary>
-	IEnumerator unfreezeRigidbody(Collision obj)
+	IEnumerator unfreezeRigidbody(GameObject obj)
 	{
 		yield return new WaitForSeconds (0.35f);
-		obj.gameObject.GetComponent<Rigidbody>().drag = 0;
-		obj.gameObject.GetComponent<Rigidbody>().angularDrag = 0;
-		obj.gameObject.GetComponent<Rigidbody>().constraints = RigidbodyConstraints.None;
-        Destroy(obj.gameObject, 2);
+		if (obj == null)
+			yield break;
+		obj.GetComponent<Rigidbody>().drag = 0;
+		obj.GetComponent<Rigidbody>().angularDrag = 0;
+		obj.GetComponent<Rigidbody>().constraints = RigidbodyConstraints.None;
+        Destroy(obj, 2);
 	}
 }

@@ -15,8 +15,8 @@ public class landmines : MonoBehaviour {
 	{
 		
 		// Matches any tag that contains "Player", not only the exact tag, so every part of the
-		// bike can set off the mine.
-		if (obj.gameObject.tag.Contains("Player"))
+		// bike can set off the mine. The first part sets it off; child 0 is then active.
+		if (obj.gameObject.tag.Contains("Player") && !transform.GetChild(0).gameObject.activeSelf)
 		{
 			// The crash flag is set before LevelFail so the controller sees the crash when the
 			// fail sequence starts. Child 0 is the effect that gets enabled; child 1 is removed

@@ -61,6 +61,9 @@ namespace UnityEngine
 		}
 		public T GetComponent<T> ()
 		{
+			// As in Unity, a destroyed object can't be read.
+			if (destroyed)
+				throw new InvalidOperationException ("The object " + name + " has been destroyed but you are still trying to access it.");
 			foreach (Component c in components)
 				if (c is T t)
 					return t;

@@ -24,6 +24,18 @@ public class LevelTests
 		Assert.Equal (1, PlayerPrefs.GetInt ("lives"));
 		Assert.Equal (-47, Game.Find ("Bike2").transform.position.x);
 		Assert.True (Game.Find ("ContinueButton").activeSelf);
+
+		// After a relaunch the saved bike runs with its lives without select, also after leaving the store.
+		menu = Game.Menu (("bikes", 2), ("bike2", 1));
+		menu.MainMenuButtons ("nextB");
+		Assert.True (Game.Shown ("Bike0"));
+		Game.Find ("StoreUpgradePanel").SetActive (true);
+		Host.Press (KeyCode.Escape);
+		Host.Frame ();
+		menu.LevelSelection (1);
+		Host.Frames (2);
+		Assert.True (Game.Shown ("Bike2"));
+		Assert.Equal ("8", Game.Text ("LivesCount"));
 	}
 
 	[Fact]
@@ -181,7 +193,9 @@ public class LevelTests
 		Assert.Equal (RigidbodyConstraints.FreezeAll, ground.GetComponent<Rigidbody> ().constraints);
 		Host.Frame ();
 		Assert.Equal (RigidbodyConstraints.None, ground.GetComponent<Rigidbody> ().constraints);
-		Host.Frames (120);
+		Host.Frames (105);
+		Host.Hit (front, ground);
+		Host.Frames (40);
 		Assert.True (ground == null);
 		Assert.NotNull (Game.Find ("Road"));
 	}
@@ -290,6 +304,13 @@ public class LevelTests
 		Host.Frames (120);
 		Assert.False (Game.Shown ("LevelPausePanel"));
 		Assert.True (Game.Shown ("LevelFailPanel"));
+
+		game = Game.Level (1);
+		Host.Frames (240);
+		game.LevelPause ();
+		Assert.False (Game.Shown ("HUD"));
+		game.LevelResume ();
+		Assert.True (Game.Shown ("HUD"));
 	}
 
 	[Fact]

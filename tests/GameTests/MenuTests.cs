@@ -16,7 +16,7 @@ public class MenuTests
 		Assert.Equal (1, Application.loadedLevel);
 		Assert.True (Game.Shown ("NewGamePanel") && !Game.Shown ("LevelSelctionPanel"));
 		Assert.Equal ("700", Game.Text ("coinsText"));
-		Assert.Equal ("3", Game.Text ("LivesText"));
+		Assert.Equal ("3 Lives", Game.Text ("LivesText"));
 		Assert.True (Game.Shown ("Bike2"));
 		Assert.False (Game.Shown ("Bike0"));
 		Assert.True (Game.Find ("BikePreview2").activeSelf);
