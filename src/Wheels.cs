@@ -37,15 +37,6 @@ public class Wheels : MonoBehaviour
         }
 		 if (isFanOn2)
         {
-            float horizontal =0;
-            if (transform.parent.GetComponent<Motorcycle_Controller>().accelerate)
-            {
-                horizontal = 0.1f;
-            }
-            else
-            {
-                horizontal = 0f;
-            }
             // A fan2 area pushes the body 10 units toward negative x on every physics step,
             // whether or not the bike is accelerating.
             transform.parent.GetComponent<Motorcycle_Controller>().body.AddForce(new Vector3(-10, 0, 0), ForceMode.Impulse);
