@@ -12,7 +12,6 @@ public class GamePlayDesign : MonoBehaviour
 	public static float CheckPoints;
 	int minutes;
 	int seconds;
-	string niceTime;
 	public static bool isCheckPointCollected=false;
 	public static bool livesbool = false;
 	
@@ -63,7 +62,7 @@ public class GamePlayDesign : MonoBehaviour
 		{
 			if (instance == null)
 			{
-				instance = GameObject.FindObjectOfType(typeof(GamePlayDesign)) as GamePlayDesign;
+				instance = FindObjectOfType<GamePlayDesign>();
 			}
 			return instance;
 		}
