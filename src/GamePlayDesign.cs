@@ -229,16 +229,16 @@ public class GamePlayDesign : MonoBehaviour
 		}
 	}
 
-	public void GameButtonDesign(string BtnNme)
+	public void GameButtonDesign(string ButtonName)
 	{
-		if(BtnNme == "home")
+		if(ButtonName == "home")
 		{
 			AdsManager.Instance.ShowInterstitail();
 			AdsManager.Instance.showBanner();
 			Application.LoadLevel(0);
 			
 		}
-		else if(BtnNme == "restart")
+		else if(ButtonName == "restart")
 		{
 			// Restart refills lives by bike: bike 0 gets 2, bike 1 gets 4, and any other gets 8.
 			if (MainMenu.CurrentBike == 0) 
@@ -260,7 +260,7 @@ public class GamePlayDesign : MonoBehaviour
 			isCheckPointCollected = false;
 			Application.LoadLevel(Application.loadedLevel);
 		}
-		else if(BtnNme == "next")
+		else if(ButtonName == "next")
 		{
 			// Set before loading scene 1 because the static flag survives the load.
 			isLevelComplete=true;
@@ -271,7 +271,7 @@ public class GamePlayDesign : MonoBehaviour
 			Application.LoadLevel(1);
 			AdsManager.Instance.showBanner ();
 		}
-		else if(BtnNme == "continue")
+		else if(ButtonName == "continue")
 		{
 			// Collected stars are kept when resuming from a checkpoint. Continuing with 1 life
 			// leaves 0, which shows button 1 after the reload.
@@ -285,21 +285,21 @@ public class GamePlayDesign : MonoBehaviour
 			MainMenu.Currentlives--;
 			Application.LoadLevel(Application.loadedLevel);
 		}
-		else if(BtnNme == "watchvideo")
+		else if(ButtonName == "watchvideo")
 		{
 			AdsManager.Instance.ShowRewardedUnityADS();
 		}
-		else if(BtnNme == "close")
+		else if(ButtonName == "close")
 		{
 			// This is the child that rewardFail shows, so it must stay at index 7 of the fail
 			// panel.
 			LevelFailPanel.transform.GetChild(7).gameObject.SetActive(false);
 		}
-		else if(BtnNme == "link1")
+		else if(ButtonName == "link1")
 		{
 			Application.OpenURL ("https://play.google.com/store/apps/details?id=com.example.game1");
 		}
-		else if(BtnNme == "link2")
+		else if(ButtonName == "link2")
 		{
 			Application.OpenURL ("https://play.google.com/store/apps/details?id=com.example.game2");
 		}

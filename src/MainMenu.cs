@@ -213,7 +213,7 @@ public class MainMenu : MonoBehaviour
         if (Input.GetKeyDown(KeyCode.Escape))
         {
            
-            BackPressOPerations();
+            BackPressOperations();
 
         }
         if (!isGarage)
@@ -263,12 +263,12 @@ public class MainMenu : MonoBehaviour
     /// <summary>
     /// Any string other than the five listed leaves the previous environment selection unchanged.
     /// </summary>
-    public void selectenvironment(string intz){
-        if(intz=="green") enviromentselection = 0;
-        else if(intz=="rocki") enviromentselection = 1;
-        else if(intz=="snow") enviromentselection = 2;
-        else if(intz=="cave") enviromentselection = 3;
-        else if(intz=="ship") enviromentselection = 4;
+    public void selectenvironment(string environment){
+        if(environment=="green") enviromentselection = 0;
+        else if(environment=="rocki") enviromentselection = 1;
+        else if(environment=="snow") enviromentselection = 2;
+        else if(environment=="cave") enviromentselection = 3;
+        else if(environment=="ship") enviromentselection = 4;
     }
     public void LivesReward()
     {
@@ -355,11 +355,11 @@ public class MainMenu : MonoBehaviour
         else if (ButtonName == "back")
         {
            
-            BackPressOPerations();
+            BackPressOperations();
         }
         else if (ButtonName == "Quit")
         {
-            BackPressOPerations();
+            BackPressOperations();
             AdsManager.Instance.Exit();
         }
         else if (ButtonName == "control")
@@ -465,7 +465,7 @@ public class MainMenu : MonoBehaviour
         }
         else if (ButtonName == "sound")
         {
-            BackPressOPerations();
+            BackPressOperations();
         }
         else if (ButtonName == "purchase")
         {
@@ -560,7 +560,7 @@ public class MainMenu : MonoBehaviour
     /// Only the first active panel in this order is handled per call. If several panels are active,
     /// the main panel wins and opens the quit prompt.
     /// </summary>
-    void BackPressOPerations()
+    void BackPressOperations()
     {
         if (NewGamePanel.activeSelf)
         {
