@@ -110,8 +110,8 @@ public class Wheels : MonoBehaviour
 		}
 	}
 	/// <summary>
-	/// The piece is freed to fall 0.35 s after contact and destroyed 2 s after that. It is held
-	/// itself, not by the Collision, and a piece already destroyed by an earlier contact is left.
+	/// The piece is freed to fall 0.35 s after contact and destroyed 2 s after that. A piece that
+	/// an earlier contact has already destroyed is left as it is.
 	/// </summary>
 	IEnumerator unfreezeRigidbody(GameObject obj)
 	{
